@@ -12,11 +12,6 @@ namespace bfbqf.Func
         /// </summary>
         public static T XmlDeserialize<T>(string FileName) where T : class
         {
-            if (!File.Exists(FileName))
-            {
-                return null;
-            }
-
             try
             {
                 using (FileStream stream = File.OpenRead(FileName))
